@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Vending_Machine
+{
+    class ServiceStation
+    {
+        private static Queue<Tray> trays = new Queue<Tray>();
+
+
+
+        public static void Requst(Tray tray)
+        {
+            // A tray already waiting in the queue is not added again, so repeated sell-out events
+            // do not pile up.
+            if (!trays.Contains(tray)) trays.Enqueue(tray);
+        }
+
+        public static int[] GetProductInfo(int id)
+        {
+            var allLines = File.ReadLines("inventory.txt");
+            // The id is 1-based. Each line is expected to be colon-separated, with the amount in
+            // field 1 and the price in field 2; field 0 is not read.
+            var line = allLines.ElementAt(id-1);
+            var lineItems = line.Split(':');
+            return new int[2] {
+                Int32.Parse(lineItems[1]),
+                Int32.Parse(lineItems[2])
+            };
+        }
+
+        /// <summary>
+        /// Automaticly refills the tray with its necessary product
+        /// </summary>
+        public static void Refill()
+        {
+            if (trays.Count > 0)
+            {
+                var actor = trays.Dequeue();
+                // A tray id is 0-based while inventory ids are 1-based, hence the +1. The tray is
+                // refilled to the amount in the file.
+                actor.Refill(ServiceStation.GetProductInfo(actor.GetId() + 1)[0]);
+            }
+        }
+    }
+}
