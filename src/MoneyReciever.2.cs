@@ -1,15 +1,12 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Vending_Machine
+namespace Vending_Machine.V_0_3
 {
     /// <summary>
     /// V_0.3
     /// Class that simulates money reciever
     /// </summary>
-    public delegate void BalanceChange(double sum);
-    public delegate void MoneyInsert(double amm);
-    enum BulbColor { Red, Green };
     class MoneyReciever
     {
         private double[] values;

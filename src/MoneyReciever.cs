@@ -4,6 +4,9 @@ using System.Windows.Forms;
 
 namespace Vending_Machine
 {
+    public delegate void BalanceChange(double sum);
+    public delegate void MoneyInsert(double amm);
+    enum BulbColor { Red, Green };
     /// <summary>
     /// Holds the customer's balance and the note slot, coin slot, refund button and change tray
     /// pictures.

@@ -2,13 +2,9 @@ using System.Windows.Forms;
 using System.Drawing;
 namespace Vending_Machine
 {
-    class Product
+    partial class Product
     {
-        private int amount;
         private int id;
-        private double price;
-        private string name;
-        private Image picture;
 
         /// <summary>
         /// Constructor
@@ -21,7 +17,7 @@ namespace Vending_Machine
             this.id = id;
             this.price = price;
             this.name = name;
-            picture = image;
+            appearance = image;
         }
 
         /// <summary>
@@ -43,10 +39,7 @@ namespace Vending_Machine
         /// Get and SET properties
         /// </summary>
         public int Id { get { return id; } }
-        public int Amount { set { amount = value; } get { return amount; } }
-        public double Price { get { return price; } }
-        public string Name { get { return name; } }
-        public Image Image { get { return picture; } }
+        public Image Image { get { return appearance; } }
 
     }
 }

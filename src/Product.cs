@@ -7,7 +7,7 @@ namespace Vending_Machine
     /// Mutable stock record for one tray; only the picture and the amount can change after
     /// construction.
     /// </summary>
-    class Product
+    partial class Product
     {
         /// <summary>
         /// Every instance loads the empty picture from disk, even when a constructor then replaces
@@ -92,7 +92,7 @@ namespace Vending_Machine
     /// <summary>
     /// Fixed catalogue of trays 1 to 5 and the refill request log.
     /// </summary>
-    static class ServiceStation
+    static partial class ServiceStation
     {
         public static ProductInfo GetProductInfo(int tray_id)
         {
@@ -126,6 +126,9 @@ namespace Vending_Machine
             {
                 f.Write(string.Format("Refill request for tray: {0}, Product: {1}, Date: {2}", tray.ID, tray.ProductName, DateTime.Now.ToString()) + System.Environment.NewLine);
             }
+            // A tray already waiting in the queue is not added again, so repeated sell-out events
+            // do not pile up.
+            if (!trays.Contains(tray)) trays.Enqueue(tray);
         }
     }
 }

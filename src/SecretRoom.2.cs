@@ -17,13 +17,6 @@ namespace Vending_Machine
 
         private Image hand_full, hand_empty;
         private PictureBox picFull, picEmpty;
-        public event Extracted CashExtracted;
-
-        /// <summary>
-        /// Intended to hold the single open instance that GetForm hands out again while it is still
-        /// alive.
-        /// </summary>
-        private static SecretRoom sr;
         private bool took;
 
 
@@ -41,6 +34,7 @@ namespace Vending_Machine
         private SecretRoom(double sum)
         {
             InitializeComponent();
+            lMoney.Text = string.Format("Money hold: {0}$", sum);
             Size = new Size(500, 550);
 
             Text = "Secret Room";
@@ -105,22 +99,5 @@ namespace Vending_Machine
             }
             else picFull.Image = picEmpty.Image;
         }
-
-        /// <summary>
-        /// Friendly constructor
-        /// Gateway that takes the form from VM is alive
-        /// otherwise - creates a new one
-        /// </summary>
-        public static SecretRoom GetForm(double cash)
-        {
-            // Returns the existing room while it is undisposed; otherwise a new one is built with
-            // the given cash.
-            if (sr != null && !sr.IsDisposed)
-            {
-                return sr;
-            }
-            else return new SecretRoom(cash);
-        }
-       
     }
 }

@@ -19,12 +19,6 @@ namespace Vending_Machine
 
         public event Extracted CashExtracted;
 
-        SecretRoom(double cash)
-        {
-            InitializeComponent();
-            lMoney.Text = string.Format("Money hold: {0}$", cash);
-        }
-
         private void bExtr_Click(object sender, EventArgs e)
         {
             // Subscribers empty the stored cash; the label is then reset here rather than read

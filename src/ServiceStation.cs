@@ -6,20 +6,13 @@ using System.Windows.Forms;
 
 namespace Vending_Machine
 {
-    class ServiceStation
+    static partial class ServiceStation
     {
         private static Queue<Tray> trays = new Queue<Tray>();
 
 
 
-        public static void Requst(Tray tray)
-        {
-            // A tray already waiting in the queue is not added again, so repeated sell-out events
-            // do not pile up.
-            if (!trays.Contains(tray)) trays.Enqueue(tray);
-        }
-
-        public static int[] GetProductInfo(int id)
+        public static int[] GetInventoryInfo(int id)
         {
             var allLines = File.ReadLines("inventory.txt");
             // The id is 1-based. Each line is expected to be colon-separated, with the amount in
@@ -41,8 +34,8 @@ namespace Vending_Machine
             {
                 var actor = trays.Dequeue();
                 // A tray id is 0-based while inventory ids are 1-based, hence the +1. The tray is
-                // refilled to the amount in the file.
-                actor.Refill(ServiceStation.GetProductInfo(actor.GetId() + 1)[0]);
+                // refilled with the amount in the file.
+                actor.Refill(ServiceStation.GetInventoryInfo(actor.ID + 1)[0]);
             }
         }
     }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Security.AccessControl;
 
-namespace Vending_Machine
+namespace Vending_Machine.V_0_2
 {
     delegate void Selled(double price);
     delegate void SolledOut(Tray tray);
@@ -22,8 +22,8 @@ namespace Vending_Machine
         private Label describ;
         private Button buy;
 
-        public Lights bulbGreen;
-        public Lights bulbRed;
+        public Bulb bulbGreen;
+        public Bulb bulbRed;
         public event SolledOut Empty;
         public event Selled ProductBought;
 
@@ -72,10 +72,10 @@ namespace Vending_Machine
             // call finds enough money.
             buy.Enabled = ButEnable(prod.Price);
 
-            bulbGreen = new Lights("res/bulbs/Green.png",
-                new Point(point.X + 20, point.Y + height + 21));
-            bulbRed = new Lights("res/bulbs/Red.png",
-                new Point(point.X + 20, point.Y + height + 22));
+            bulbGreen = new Bulb(
+                new Point(point.X + 20, point.Y + height + 21), BulbColor.Green);
+            bulbRed = new Bulb(
+                new Point(point.X + 20, point.Y + height + 22), BulbColor.Red);
 
         }
 

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 
 namespace Vending_Machine
 {
+    delegate void Selled(double price);
+    delegate void SolledOut(Tray tray);
     /// <summary>
     /// One product slot: picture, label, red sold-out bulb, green can-buy bulb and buy button, all
     /// placed around loc.
