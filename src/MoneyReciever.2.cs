@@ -169,7 +169,7 @@ namespace Vending_Machine.V_0_3
                 {
                     if (sum == values[i])
                     {
-                        picCoin.Image = change[i];
+                        bChange.Image = change[i];
                         CashDropOn();
                         break;
                     }

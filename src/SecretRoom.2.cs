@@ -77,9 +77,9 @@ namespace Vending_Machine
         /// </summary>
         private void Absorb(object sender, System.EventArgs arg)
         {
-            if (picEmpty.Image != hand_empty)
+            if (picFull.Image != hand_empty)
             {
-                picEmpty.Image = hand_empty;
+                picFull.Image = hand_empty;
             }
             // Odd-numbered clicks raise CashExtracted and even-numbered clicks only flip the flag
             // back, so every second click clears the machine's takings again.

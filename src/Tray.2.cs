@@ -89,13 +89,19 @@ namespace Vending_Machine.V_0_2
         /// </summary>
         private void ProductSelected(object sender, System.EventArgs e)
         {
-            // The sale only happens when a handler is attached; with none, the stock count is not
-            // reduced.
-            if (ProductBought != null)
+            // The sale only happens when a handler is attached and stock is left; the last item
+            // sold empties the tray and raises the refill request.
+            if (ProductBought != null && prod.Amount > 0)
             {
                 ProductBought(prod.Price);
                 prod.Amount--;
                 describ.Text = prod.Name + " (" + prod.Price + "$)- " + prod.Amount;
+                if (prod.Amount == 0)
+                {
+                    pic.Image = null;
+                    buy.Visible = false;
+                    if (Empty != null) Empty(this);
+                }
             }
         }
 
