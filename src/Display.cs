@@ -17,7 +17,7 @@ namespace Vending_Machine
             ReadOnly = true;
             BackColor = Color.RoyalBlue;
             ForeColor = Color.FromArgb(255, 255, 128);
-            Font = new Font("Microsoft Sans Serif", (float)(18), ((FontStyle)(FontStyle.Bold)));
+            Font = new Font("Microsoft Sans Serif", 18F, FontStyle.Bold);
             Text = "0$";
 		}
 		#endregion

@@ -59,7 +59,7 @@ namespace Vending_Machine.V_0_2
             describ.Text = prod.Name + " (" + prod.Price + "$)- " + prod.Amount;
             describ.Size = new Size(width, 30);
             describ.BackColor = Color.Transparent;
-            describ.Font = new Font("Microsoft Sans Serif", (float)(9), ((FontStyle)(FontStyle.Bold)));
+            describ.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold);
             describ.Location = new Point(point.X + 12, point.Y + height + 5);
             describ.TextAlign = ContentAlignment.MiddleCenter;
 
