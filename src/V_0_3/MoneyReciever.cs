@@ -56,14 +56,14 @@ namespace Vending_Machine.V_0_3
             // hand0 to hand6 are the coin pictures. Index 0 also serves as the empty-hand image
             // used when a sale gives no change.
             coins = new Image[7];
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < coins.Length; i++)
             {
                 coins[i] = Image.FromFile("res/pics/hand" + i + ".png");
             }
 
             // The banknote pictures are the files hand7 to hand13.
             banknots = new Image[7];
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < banknots.Length; i++)
             {
                 banknots[i] = Image.FromFile("res/pics/hand" + (i + 7) + ".png");
             }
@@ -76,7 +76,7 @@ namespace Vending_Machine.V_0_3
             bChange.BackColor = Color.Transparent;
 
             change = new Image[7];
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < change.Length; i++)
             {
                 change[i] = Image.FromFile("res/pics/change" + i + ".png");
             }
@@ -125,7 +125,7 @@ namespace Vending_Machine.V_0_3
                 // changed.
                 if (value == values[i])
                 {
-                    if (i < 7)
+                    if (i < coins.Length)
                     {
                         picCoin.Image = coins[i];
                     }
@@ -165,7 +165,7 @@ namespace Vending_Machine.V_0_3
             sum = sum - price;
             if (sum > 0)
             {
-                for (int i = 0; i < 7; i++)
+                for (int i = 0; i < values.Length; i++)
                 {
                     if (sum == values[i])
                     {
