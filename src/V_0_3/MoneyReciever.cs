@@ -115,9 +115,8 @@ namespace Vending_Machine.V_0_3
         /// If it is legit, picks and image of coin or banknot
         /// and accumulates the sum
         /// </summary>
-        public void InsertMoney(double amm)
+        public void InsertMoney(double value)
         {
-            var value = amm;
             for (int i = 0; i < values.Length; i++)
             {
                 // Exact double comparison: only amounts exactly equal to a listed denomination are
