@@ -43,7 +43,7 @@ namespace Vending_Machine
         }
 
         public PictureBox PbCoins { get { return coins; } }
-        public TextBox PbBox { get { return box; } }
+        public TextBox TbBox { get { return box; } }
 
     }
 

@@ -63,7 +63,7 @@ namespace Vending_Machine
             picEmpty.SizeMode = PictureBoxSizeMode.StretchImage;
 
 
-            Controls.Add(reciever.PbBox);
+            Controls.Add(reciever.TbBox);
             Controls.Add(reciever.PbCoins);
             Controls.Add(picFull);
             Controls.Add(picEmpty);
