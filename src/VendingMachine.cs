@@ -88,8 +88,8 @@ namespace Vending_Machine
             trays = new Tray[5];
             for (int i = 0; i < trays.Length; i++)
             {
-                // Trays are 0-based but inventory lines are read with a 1-based id, so tray i gets
-                // line i+1. Tray 2, for example, sits at x = 2*125+40 = 290.
+                // Trays are 0-based but catalogue ids are 1-based, so tray i gets product i+1.
+                // Tray 2, for example, sits at x = 2*125+40 = 290.
                 trays[i] = new Tray(new Product(ServiceStation.GetProductInfo(i+1)), i ,new Point(i * 125 + 40, 100));
                 Controls.Add(trays[i].PicBox);
                 Controls.Add(trays[i].InfLabel);
