@@ -32,10 +32,10 @@ namespace Vending_Machine
         {
             if (trays.Count > 0)
             {
-                var actor = trays.Dequeue();
+                var tray = trays.Dequeue();
                 // A tray id is 0-based while inventory ids are 1-based, hence the +1. The tray is
                 // refilled with the amount in the file.
-                actor.Refill(ServiceStation.GetInventoryInfo(actor.ID + 1)[0]);
+                tray.Refill(ServiceStation.GetInventoryInfo(tray.ID + 1)[0]);
             }
         }
     }
