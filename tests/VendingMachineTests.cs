@@ -8,8 +8,8 @@ using Xunit;
 
 namespace Vending_Machine.Tests
 {
-    /// <summary>One test a job of the machine, each started from the main window.</summary>
-    public class JobTests
+    /// <summary>One test for each use of the machine, each started from the main window.</summary>
+    public class VendingMachineTests
     {
         static string LastLine(string file) { return File.ReadLines(file).Last(); }
 
